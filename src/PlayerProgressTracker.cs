@@ -705,9 +705,10 @@ public class PlayerProgressTracker : MonoBehaviour
                         // The leading zero is an ordinary decimal literal, so ButtonP stays 1.
                         // This line re-sets the same value effects() switches on.
                         ButtonP = 01;
-                        // effects() runs its own UI reset and nextTurn before this method
-                        // continues to its own reset and nextTurn below.
+                        // effects() runs its own UI reset and nextTurn, so this method ends
+                        // here.
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 2)
@@ -724,6 +725,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 01;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 3)
@@ -740,6 +742,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 01;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 4)
@@ -756,6 +759,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 01;
                         effects();
+                        return;
                     }
                 }
 
@@ -775,6 +779,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 02;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 2)
@@ -791,6 +796,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 02;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 3)
@@ -807,6 +813,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 02;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 4)
@@ -823,6 +830,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 02;
                         effects();
+                        return;
                     }
                 }
                 break;
@@ -841,6 +849,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 03;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 2)
@@ -857,6 +866,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 03;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 3)
@@ -873,6 +883,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 03;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 4)
@@ -889,6 +900,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 03;
                         effects();
+                        return;
                     }
                 }
                 break;
@@ -907,6 +919,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 04;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 2)
@@ -923,6 +936,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 04;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 3)
@@ -939,6 +953,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 04;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 4)
@@ -955,6 +970,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 04;
                         effects();
+                        return;
                     }
                 }
                 break;
@@ -973,6 +989,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 05;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 2)
@@ -989,6 +1006,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 05;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 3)
@@ -1005,6 +1023,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 05;
                         effects();
+                        return;
                     }
                 }
                 if (curTurn == 4)
@@ -1021,6 +1040,7 @@ public class PlayerProgressTracker : MonoBehaviour
                     {
                         ButtonP = 05;
                         effects();
+                        return;
                     }
                 }
                 break;
@@ -1029,8 +1049,8 @@ public class PlayerProgressTracker : MonoBehaviour
         }
 
 
-        // Closes the resolve buttons and brings back the seven main buttons. This happens
-        // whichever branch ran above, including the default.
+        // Closes the resolve buttons and brings back the seven main buttons after a failed claim
+        // or the default; a claim that holds has already done so in effects().
         for (int i = 0; i < 2; i++)
         {
             buttons2[i].SetActive(false);

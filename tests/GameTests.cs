@@ -164,6 +164,17 @@ public class GameTests
     }
 
     [Fact]
+    public void ChallengedClaimThatHoldsTakesEffectOnceAndPassesTheTurnOnce()
+    {
+        ToBoard(0);
+        Tap("Hunter");
+        Tap("Target2");
+        Tap("Challenge");
+        Assert.Equal(new[] { 5, 3, 2, 3 }, Populations());
+        Assert.Contains("Turn: Players Turn: Bob\n[Grow] Grow\n", Program.Screen());
+    }
+
+    [Fact]
     public void PopulationNeverFallsBelowOne()
     {
         ToBoard(0);

@@ -1522,15 +1522,14 @@ public class PlayerProgressTracker : MonoBehaviour
                     p4 = true;
                 }
                 break;
-            // Case 5: rerolls all three traits of the active species, but only while at least two
-            // slots are equal. A species whose traits are already distinct is left unchanged. The
-            // loop exits only once all three differ.
+            // Case 5: rerolls all three traits of the active species at least once, and again
+            // while any two slots are equal. The loop exits only once all three differ.
             case 5://adaptive
                 if (curTurn == 1)
                 {
-                    while (one.trait1 == one.trait2 || one.trait1 == one.trait3 || one.trait2 == one.trait3)
+                    do
                     {
-                        // Each pass of the while loop redraws all three slots, not just the
+                        // Each pass of the loop redraws all three slots, not just the
                         // duplicated ones. A valid slot can therefore change again before the set
                         // becomes distinct.
                         for (int i = 0; i < 3; i++)
@@ -1660,10 +1659,11 @@ public class PlayerProgressTracker : MonoBehaviour
                             }
                         }
                     }
+                    while (one.trait1 == one.trait2 || one.trait1 == one.trait3 || one.trait2 == one.trait3);
                 }
                 if (curTurn == 2)
                 {
-                    while (two.trait1 == two.trait2 || two.trait1 == two.trait3 || two.trait2 == two.trait3)
+                    do
                     {
                         for (int i = 0; i < 3; i++)
                         {
@@ -1785,10 +1785,11 @@ public class PlayerProgressTracker : MonoBehaviour
                             }
                         }
                     }
+                    while (two.trait1 == two.trait2 || two.trait1 == two.trait3 || two.trait2 == two.trait3);
                 }
                 if (curTurn == 3)
                 {
-                    while (three.trait1 == three.trait2 || three.trait1 == three.trait3 || three.trait2 == three.trait3)
+                    do
                     {
                         for (int i = 0; i < 3; i++)
                         {
@@ -1910,10 +1911,11 @@ public class PlayerProgressTracker : MonoBehaviour
                             }
                         }
                     }
+                    while (three.trait1 == three.trait2 || three.trait1 == three.trait3 || three.trait2 == three.trait3);
                 }
                 if (curTurn == 4)
                 {
-                    while (four.trait1 == four.trait2 || four.trait1 == four.trait3 || four.trait2 == four.trait3)
+                    do
                     {
                         for (int i = 0; i < 3; i++)
                         {
@@ -2035,6 +2037,7 @@ public class PlayerProgressTracker : MonoBehaviour
                             }
                         }
                     }
+                    while (four.trait1 == four.trait2 || four.trait1 == four.trait3 || four.trait2 == four.trait3);
                 }
                 break;
             default:

@@ -203,6 +203,18 @@ public class GameTests
     }
 
     [Fact]
+    public void AllowedAdaptiveDrawsThreeNewDifferentTraits()
+    {
+        ToBoard(0);
+        Deal(1, Players.Traits.Adaptive, Players.Traits.Hunter, Players.Traits.Plant);
+        Tap("Adaptive");
+        Tap("Allow");
+        Players.Traits[] traits = { Species(1).trait1, Species(1).trait2, Species(1).trait3 };
+        Assert.Equal(3, new HashSet<Players.Traits>(traits).Count);
+        Assert.DoesNotContain(Players.Traits.Adaptive, traits);
+    }
+
+    [Fact]
     public void CamouflageGreysTheTargetForTheOthersUntilItsOwnTurn()
     {
         ToBoard(0);

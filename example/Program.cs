@@ -114,20 +114,18 @@ public static class Program
 
     static void Board()
     {
-        PlayerProgressTracker[] trackers = new PlayerProgressTracker[5];
+        // The trackers on the labels only show their species' population. The one on the banner
+        // takes the buttons and writes the banner and the target buttons.
         for (int i = 0; i < 4; i++)
         {
             GameObject label = new GameObject("Population" + (i + 1));
             label.tag = "Player" + (i + 1) + "T";
             label.AddComponent<Text>();
-            trackers[i] = label.AddComponent<PlayerProgressTracker>();
+            label.AddComponent<PlayerProgressTracker>();
         }
-        // Every tracker writes the banner and the target buttons from its own state. The one on
-        // the banner takes the buttons, and made last, it updates last in each frame.
         GameObject banner = new GameObject("Turn");
         banner.AddComponent<Text>();
         PlayerProgressTracker game = banner.AddComponent<PlayerProgressTracker>();
-        trackers[4] = game;
         GameObject traits = new GameObject("Traits");
         traits.AddComponent<Text>();
         traits.SetActive(false);
@@ -148,14 +146,11 @@ public static class Program
         }
         buttons2[0].SetActive(false);
         buttons2[1].SetActive(false);
-        foreach (PlayerProgressTracker tracker in trackers)
-        {
-            tracker.txt = traits;
-            tracker.txtTurn = banner;
-            tracker.buttons = buttons;
-            tracker.buttons2 = buttons2;
-            tracker.buttons3 = buttons3;
-        }
+        game.txt = traits;
+        game.txtTurn = banner;
+        game.buttons = buttons;
+        game.buttons2 = buttons2;
+        game.buttons3 = buttons3;
     }
 
     static void Winner()

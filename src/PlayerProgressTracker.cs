@@ -72,8 +72,9 @@ public class PlayerProgressTracker : MonoBehaviour
     }
 
     /// <summary>
-    /// Runs every frame. It refreshes this object's population label, then sets the turn banner and
-    /// the enabled state of the three target buttons for the active species.
+    /// Runs every frame. A label instance refreshes its population label and stops there, as its
+    /// curTurn never advances. The instance that takes the button callbacks sets the turn banner
+    /// and the enabled state of the three target buttons for the active species.
     /// </summary>
     private void Update()
     {
@@ -81,18 +82,22 @@ public class PlayerProgressTracker : MonoBehaviour
         if (this.gameObject.tag == "Player1T")
         {
             this.gameObject.GetComponent<Text>().text = one.name + "'s Population:" + one.population;
+            return;
         }
         if (this.gameObject.tag == "Player2T")
         {
             this.gameObject.GetComponent<Text>().text = two.name + "'s Population:" + two.population;
+            return;
         }
         if (this.gameObject.tag == "Player3T")
         {
             this.gameObject.GetComponent<Text>().text = three.name + "'s Population:" + three.population;
+            return;
         }
         if (this.gameObject.tag == "Player4T")
         {
             this.gameObject.GetComponent<Text>().text = four.name + "'s Population:" + four.population;
+            return;
         }
 
 

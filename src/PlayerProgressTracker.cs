@@ -28,7 +28,7 @@ public class PlayerProgressTracker : MonoBehaviour
 
     public GameObject txtTurn;
 
-    private GameController turn;
+    private GameController gameController;
 
     private int curTurn;
     /// <summary>
@@ -60,10 +60,10 @@ public class PlayerProgressTracker : MonoBehaviour
     /// </summary>
     private void Start()
     {
-        turn = GameObject.Find("GameManager").GetComponent<GameController>();
+        gameController = GameObject.Find("GameManager").GetComponent<GameController>();
         // curTurn is 1-based (1 to 4) and picks the active species for every branch below. A value
         // outside 1 to 4 matches no branch, so no population changes and the turn never advances.
-        curTurn = turn.randTurn + 1;
+        curTurn = gameController.randTurn + 1;
 
         one = GameObject.FindGameObjectWithTag("Player1").GetComponent<Players>();
         two = GameObject.FindGameObjectWithTag("Player2").GetComponent<Players>();
@@ -244,22 +244,22 @@ public class PlayerProgressTracker : MonoBehaviour
             // The winner's name is stored on the GameController before the scene change, so the
             // scene that loads can read it. Scene 4 is a build index, so reordering the build
             // scene list changes what loads.
-            turn.winner = one.name;
+            gameController.winner = one.name;
             SceneManager.LoadScene(4);
         }
         else if (two.population >= 10 && two.population > one.population && two.population > three.population && two.population > four.population)
         {
-            turn.winner = two.name;
+            gameController.winner = two.name;
             SceneManager.LoadScene(4);
         }
         else if (three.population >= 10 && three.population > two.population && three.population > one.population && three.population > four.population)
         {
-            turn.winner = three.name;
+            gameController.winner = three.name;
             SceneManager.LoadScene(4);
         }
         else if (four.population >= 10 && four.population > two.population && four.population > three.population && four.population > one.population)
         {
-            turn.winner = four.name;
+            gameController.winner = four.name;
             SceneManager.LoadScene(4);
         }
     }

@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 
 public class WinnerScript : MonoBehaviour
 {
-    private GameController turn;
+    private GameController gameController;
     private Players one, two, three, four;
     public Button yourButton;
 
@@ -12,7 +12,7 @@ public class WinnerScript : MonoBehaviour
     void Start()
     {
         // Relies on GameManager having survived the scene change that led here.
-        turn = GameObject.Find("GameManager").GetComponent<GameController>();
+        gameController = GameObject.Find("GameManager").GetComponent<GameController>();
 
         // Each player must carry its own tag, Player1 to Player4; a missing tag throws before the
         // button is wired.
@@ -30,7 +30,7 @@ public class WinnerScript : MonoBehaviour
     {
         // Rebuilt every frame, so changes to the winner or populations appear at once. This object
         // needs a Text component.
-        gameObject.GetComponent<Text>().text = "Winner is " + turn.winner + "! " + one.name + " " + one.population + " " + two.name + " " + two.population + " " + three.name + " " + three.population + " " + four.name + " " + four.population;
+        gameObject.GetComponent<Text>().text = "Winner is " + gameController.winner + "! " + one.name + " " + one.population + " " + two.name + " " + two.population + " " + three.name + " " + three.population + " " + four.name + " " + four.population;
     }
 
     void TaskOnClick()
